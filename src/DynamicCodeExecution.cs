@@ -17,7 +17,7 @@ namespace AI_Asst
             }
             else
             {
-                F18_AI.助理报文 = "执行失败";
+                F18_AI.助理报文 = "执行失败" + F18_AI.助理报文;
             }
         }
 
@@ -25,6 +25,7 @@ namespace AI_Asst
 
         public static bool CompileAndExecute(string code)
         {
+            F18_AI.助理报文 = "";
             try
             {
                 // 创建编译器参数
@@ -56,7 +57,7 @@ namespace AI_Asst
                     Console.WriteLine("编译失败！错误信息如下：");
                     foreach (CompilerError set_error in results1.Errors)
                     {
-                        F18_AI.助理报文 = set_error.ErrorText;
+                        F18_AI.助理报文 += Environment.NewLine + set_error.ErrorText;
                     }
                     return false;
                 }
@@ -86,8 +87,10 @@ namespace AI_Asst
             }
             catch (Exception ex)
             {
-                // 输出异常信息
-                Console.WriteLine("执行动态代码时发生异常：" + ex.Message);
+                // 输出异常信息（SWTDO_RUN 抛出时取其原因）
+                Exception cause = (ex as TargetInvocationException)?.InnerException ?? ex;
+                Console.WriteLine("执行动态代码时发生异常：" + cause.Message);
+                F18_AI.助理报文 += Environment.NewLine + cause.Message;
                 return false;
             }
         }

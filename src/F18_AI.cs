@@ -9,7 +9,7 @@ namespace AI_Asst
 
         internal readonly TextBox 代码框 = new TextBox { Multiline = true, ScrollBars = ScrollBars.Both, Dock = DockStyle.Fill };
         internal readonly Button 执行 = new Button { Text = "执行", Dock = DockStyle.Bottom };
-        internal readonly Label 报文 = new Label { Dock = DockStyle.Bottom };
+        internal readonly Label 报文 = new Label { AutoSize = true, Dock = DockStyle.Bottom };
 
         public F18_AI()
         {

@@ -28,8 +28,9 @@ public class JobTests
     [Fact]
     public void FailuresAreReported()
     {
-        Assert.False(DynamicCodeExecution.CompileAndExecute(Model("Dim x = 1 +")));
-        Assert.Equal("Expression expected.", F18_AI.助理报文);
+        DynamicCodeExecution.Main(Model("System.Console.Nope()\nSystem.Console.Nada()"));
+        Assert.Equal("执行失败" + Environment.NewLine + "'Nope' is not a member of 'Console'." + Environment.NewLine
+            + "'Nada' is not a member of 'Console'.", F18_AI.助理报文);
         Assert.False(DynamicCodeExecution.CompileAndExecute("Module Other\nSub SWTDO_RUN()\nEnd Sub\nEnd Module"));
         Assert.False(DynamicCodeExecution.CompileAndExecute("Module SWTDO_model\nSub Other()\nEnd Sub\nEnd Module"));
         Assert.False(DynamicCodeExecution.CompileAndExecute(Model("Throw New System.Exception()")));
