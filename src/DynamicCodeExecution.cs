@@ -50,20 +50,20 @@ namespace AI_Asst
                 parameters.ReferencedAssemblies.Add("C:\\Windows\\Microsoft.NET\\Framework\\v4.0.30319\\Microsoft.VisualBasic.dll");
                 // 设置编译器选项
                 VBCodeProvider codeProvider = new VBCodeProvider(); // 使用 VB.NET 的代码提供程序
-                CompilerResults results1 = codeProvider.CompileAssemblyFromSource(parameters, code);
+                CompilerResults results = codeProvider.CompileAssemblyFromSource(parameters, code);
                 // 检查编译错误
-                if (results1.Errors.HasErrors)
+                if (results.Errors.HasErrors)
                 {
                     Console.WriteLine("编译失败！错误信息如下：");
-                    foreach (CompilerError set_error in results1.Errors)
+                    foreach (CompilerError error in results.Errors)
                     {
-                        F18_AI.助理报文 += Environment.NewLine + set_error.ErrorText;
+                        F18_AI.助理报文 += Environment.NewLine + error.ErrorText;
                     }
                     return false;
                 }
 
                 // 加载生成的程序集并获取 SWTDO_model 模块
-                Assembly compiledAssembly = results1.CompiledAssembly;
+                Assembly compiledAssembly = results.CompiledAssembly;
                 Type mainModule = compiledAssembly.GetType("SWTDO_model");
 
                 if (mainModule == null)
